@@ -84,6 +84,8 @@ namespace XamdatachartExample
                     }
                     PackageStore.RemovePackage(uri);
                 }
+                // The preview is closed: the chart goes back to its on-screen size.
+                element.ClearValue(FrameworkElement.LayoutTransformProperty);
             }), DispatcherPriority.Background, null);
         }
     }
