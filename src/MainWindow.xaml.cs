@@ -18,8 +18,7 @@ namespace XamdatachartExample
           
             InitializeComponent();
 
-           var model = new ViewModel();
-            DataContext = model;
+            DataContext = new ViewModel();
         }
         private void Button_Click(object sender, RoutedEventArgs e)
         {
