@@ -22,26 +22,24 @@ namespace XamdatachartExample
         }
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            var element = Chart as FrameworkElement;
-
             // Fits the chart inside 768 by 1016 units while keeping its aspect ratio; an 1536 by
             // 1016 chart gives Min(0.5, 1.0) = 0.5. A zero width or height makes the ratio
             // infinite.
-            var scale = Math.Min(768 / element.ActualWidth,
-                                    1016 / element.ActualHeight);
+            var scale = Math.Min(768 / Chart.ActualWidth,
+                                    1016 / Chart.ActualHeight);
 
             // Set the LayoutTransform
-            element.LayoutTransform = new ScaleTransform(scale, scale);
+            Chart.LayoutTransform = new ScaleTransform(scale, scale);
 
             // Re-measure and arrange the surface (this is needed)
-            element.Measure(new System.Windows.Size(Int32.MaxValue, Int32.MaxValue));
+            Chart.Measure(new System.Windows.Size(Int32.MaxValue, Int32.MaxValue));
 
             // The guess of the virtual visual size for the rendering pass 
-            var visualSize = element.DesiredSize;
+            var visualSize = Chart.DesiredSize;
 
             // The layout must be redone at the new scale before serializing, or the page keeps the
             // on-screen size.
-            element.Arrange(new Rect(new Point(0, 0), visualSize));
+            Chart.Arrange(new Rect(new Point(0, 0), visualSize));
 
             // Generate the Xps data in memory
             var stream = new MemoryStream();
@@ -72,10 +70,10 @@ namespace XamdatachartExample
                             new System.Windows.Xps.Serialization.XpsPackagingPolicy(xpsDoc), false);
                         xpsSm.SaveAsXaml(Chart.Content);
 
-                        paginator = ((IDocumentPaginatorSource)xpsDoc.GetFixedDocumentSequence()).DocumentPaginator;
+                        paginator = xpsDoc.GetFixedDocumentSequence().DocumentPaginator;
                         paginator.PageSize = visualSize;
 
-                        doc.Document = ((IDocumentPaginatorSource)xpsDoc.GetFixedDocumentSequence());
+                        doc.Document = xpsDoc.GetFixedDocumentSequence();
                         _window.Content = doc;
                         // ShowDialog blocks until the preview closes, so the document and package
                         // stay open while they are shown and are disposed only afterwards.
@@ -84,7 +82,7 @@ namespace XamdatachartExample
                     PackageStore.RemovePackage(uri);
                 }
                 // The preview is closed: the chart goes back to its on-screen size.
-                element.ClearValue(FrameworkElement.LayoutTransformProperty);
+                Chart.ClearValue(FrameworkElement.LayoutTransformProperty);
             }), DispatcherPriority.Background, null);
         }
     }
