@@ -49,10 +49,10 @@ namespace XamdatachartExample
             // Create the IDocumentPaginatorSource and show it
             DocumentPaginator paginator;
             XpsDocument xpsDoc;
-            var doc = new DocumentViewer();
+            var viewer = new DocumentViewer();
 
             // Create a new Window to host the document viewer
-            var _window = new Window();
+            var previewWindow = new Window();
 
             // Queued at Background priority so the new layout is rendered before it is captured.
             Dispatcher.BeginInvoke(new Action(delegate 
@@ -73,11 +73,11 @@ namespace XamdatachartExample
                         paginator = xpsDoc.GetFixedDocumentSequence().DocumentPaginator;
                         paginator.PageSize = visualSize;
 
-                        doc.Document = xpsDoc.GetFixedDocumentSequence();
-                        _window.Content = doc;
+                        viewer.Document = xpsDoc.GetFixedDocumentSequence();
+                        previewWindow.Content = viewer;
                         // ShowDialog blocks until the preview closes, so the document and package
                         // stay open while they are shown and are disposed only afterwards.
-                        _window.ShowDialog();
+                        previewWindow.ShowDialog();
                     }
                     PackageStore.RemovePackage(uri);
                 }
